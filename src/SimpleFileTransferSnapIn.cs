@@ -549,9 +549,11 @@ namespace Bravaren.MMC
 			}
 		}
 
-		protected override void OnInitialize(AsyncStatus status)
+		protected unsafe override void OnInitialize(AsyncStatus status)
 		{
 			base.OnInitialize(status);
+			((CSiteView*)NativeModule.GetWindowLongPtrW(m_pControl.m_hWnd, 16))->m_pSiteNode = ((MMCSiteNode)base.ScopeNode).m_pSiteNode;
+			Update();
 		}
 
 		public unsafe void Update()

@@ -1,6 +1,7 @@
 using System;
 using Microsoft.ManagementConsole;
 using System.Runtime.InteropServices;
+using Action = Microsoft.ManagementConsole.Action;
 
 namespace Bravaren.MMC
 {
@@ -22,6 +23,12 @@ namespace Bravaren.MMC
 
 		[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
 		private static extern int RootNode_StoreAllSites(IntPtr p_pThis);
+		[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
+		private static extern int RootNode_StoreSite(IntPtr p_pThis, IntPtr p_pSiteNode);
+		[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
+		private static extern int RootNode_StartSite(IntPtr p_pThis, IntPtr p_pSiteNode);
+		[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
+		private static extern int RootNode_StopSite(IntPtr p_pThis, IntPtr p_pSiteNode);
 
 		public RootView() : base()
 		{
@@ -73,6 +80,50 @@ namespace Bravaren.MMC
 				case ActionCodes.IDM_STOREALL:
 					RootNode_StoreAllSites(((MMCRootNode)ScopeNode).m_pRootNode);
 					break;
+				case ActionCodes.IDM_REFRESH:
+					RootNode_Disconnect(((MMCRootNode)ScopeNode).m_pRootNode);
+					ScopeNode.Children.Clear();
+					((MMCRootNode)ScopeNode).m_bAutoConnect = true;
+					OnShow();
+					break;
+			}
+		}
+
+		protected override void OnSelectionAction(Action action, AsyncStatus status)
+		{
+			base.OnSelectionAction(action, status);
+
+			IntPtr pRootNode = ((MMCRootNode)ScopeNode).m_pRootNode;
+			MMCSiteNode pSiteNode = (MMCSiteNode)SelectionData.SelectionObject;
+			int hr = Constants.S_OK;
+			switch ((ActionCodes)action.Tag)
+			{
+				case ActionCodes.IDM_DELETE:
+					hr = RootNode_RemoveSite(pRootNode, pSiteNode.m_pSiteNode);
+					if (hr == Constants.S_OK)
+					{
+						ScopeNode.Children.Remove(pSiteNode);
+					}
+					break;
+				case ActionCodes.IDM_STORE:
+					hr = RootNode_StoreSite(pRootNode, pSiteNode.m_pSiteNode);
+					break;
+				case ActionCodes.IDM_START:
+					hr = RootNode_StartSite(pRootNode, pSiteNode.m_pSiteNode);
+					pSiteNode.UpdateStatus();
+					break;
+				case ActionCodes.IDM_STOP:
+					hr = RootNode_StopSite(pRootNode, pSiteNode.m_pSiteNode);
+					pSiteNode.UpdateStatus();
+					break;
+				case ActionCodes.IDM_REFRESH:
+					OnAction(action, status);
+					break;
+			}
+			if (hr != Constants.S_OK && RootNode_IsConnected(pRootNode) == Constants.S_OK)
+			{
+				((MMCRootNode)ScopeNode).SetErrorView();
+				SelectScopeNode(ScopeNode);
 			}
 		}
 

@@ -1,0 +1,17 @@
+namespace Bravaren.MMC
+{
+	public partial class MMCSiteViewWnd
+	{
+		// Destroys the view window and frees its native view, once.
+		private unsafe void ReleaseNative()
+		{
+			if (m_hWnd != null)
+			{
+				CView* pView = NativeModule.GetWindowLongPtrW(m_hWnd, 16);
+				System.Windows.Forms.Control.FromHandle((System.IntPtr)m_hWnd).Dispose();
+				m_hWnd = null;
+				NativeModule.delete(pView, 88uL);
+			}
+		}
+	}
+}
