@@ -8,7 +8,7 @@ namespace Bravaren.MMC
 			if (m_hWnd != null)
 			{
 				CView* pView = NativeModule.GetWindowLongPtrW(m_hWnd, 16);
-				System.Windows.Forms.Control.FromHandle((System.IntPtr)m_hWnd).Dispose();
+				NativeModule.DestroyWindow(m_hWnd);
 				m_hWnd = null;
 				NativeModule.delete(pView, 88uL);
 			}

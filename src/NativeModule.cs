@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Bravaren.MMC;
@@ -26,6 +27,8 @@ internal static unsafe class NativeModule
 	private const int GWLP_VIEW = 16;
 
 	public static IntPtr g_hModule;
+
+	private static Dictionary<IntPtr, Control> s_mapWindows = new Dictionary<IntPtr, Control>();
 
 	[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
 	private static extern IntPtr StringResource(int p_iId);
@@ -79,24 +82,32 @@ internal static unsafe class NativeModule
 		pWindow.Parent = Control.FromHandle((IntPtr)p_hParent);
 		pWindow.SetBounds(p_iX, p_iY, p_iWidth, p_iHeight);
 		p_pView->m_hWnd = (HWND__*)pWindow.Handle.ToPointer();
+		s_mapWindows[pWindow.Handle] = pWindow;
 		return p_pView->m_hWnd;
+	}
+
+	public static void DestroyWindow(HWND__* p_hWnd)
+	{
+		Control pWindow = s_mapWindows[(IntPtr)p_hWnd];
+		s_mapWindows.Remove((IntPtr)p_hWnd);
+		pWindow.Dispose();
 	}
 
 	public static CView* GetWindowLongPtrW(HWND__* p_hWnd, int p_iIndex)
 	{
-		return p_iIndex == GWLP_VIEW ? (CView*)((IntPtr)Control.FromHandle((IntPtr)p_hWnd).Tag).ToPointer() : null;
+		return p_iIndex == GWLP_VIEW ? (CView*)((IntPtr)s_mapWindows[(IntPtr)p_hWnd].Tag).ToPointer() : null;
 	}
 
 	public static int SetWindowPos(HWND__* p_hWnd, long p_hWndInsertAfter, int p_iX, int p_iY, int p_iWidth, int p_iHeight, uint p_uiFlags)
 	{
-		Control.FromHandle((IntPtr)p_hWnd).SetBounds(p_iX, p_iY, p_iWidth, p_iHeight);
+		s_mapWindows[(IntPtr)p_hWnd].SetBounds(p_iX, p_iY, p_iWidth, p_iHeight);
 		return 1;
 	}
 
 	public static void UpdateView(CView* p_pView, bool p_bErase)
 	{
 		IntPtr pSiteNode = ((CSiteView*)p_pView)->m_pSiteNode;
-		Control.FromHandle((IntPtr)p_pView->m_hWnd).Text = Marshal.PtrToStringUni(SiteNode_GetName(pSiteNode)) + Environment.NewLine + SiteStatus(pSiteNode);
+		s_mapWindows[(IntPtr)p_pView->m_hWnd].Text = Marshal.PtrToStringUni(SiteNode_GetName(pSiteNode)) + Environment.NewLine + SiteStatus(pSiteNode);
 	}
 
 	public static void __ExceptionPtrCopy(void* p_pTarget, void* p_pSource)

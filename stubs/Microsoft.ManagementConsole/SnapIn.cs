@@ -55,9 +55,10 @@ namespace Microsoft.ManagementConsole
 			}
 		}
 
-		public override void Uninstall(IDictionary p_pSavedState)
+		// Removes the registration; Mono's installutil calls this on /u, but not Uninstall.
+		protected override void OnAfterUninstall(IDictionary p_pSavedState)
 		{
-			base.Uninstall(p_pSavedState);
+			base.OnAfterUninstall(p_pSavedState);
 			foreach (Type pType in GetType().Assembly.GetTypes())
 			{
 				SnapInSettingsAttribute pSettings = (SnapInSettingsAttribute)Attribute.GetCustomAttribute(pType, typeof(SnapInSettingsAttribute));

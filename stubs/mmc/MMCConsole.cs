@@ -94,7 +94,7 @@ namespace Microsoft.ManagementConsole.Console
 		// Clicks the action of that name in the actions pane.
 		public void ClickAction(string p_strName)
 		{
-			m_pActions.Controls.OfType<Button>().First(c => c.Text == p_strName && c.Enabled).PerformClick();
+			m_pActions.Controls.OfType<Button>().Last(c => c.Text == p_strName && c.Enabled).PerformClick();
 		}
 
 		private void Render()
