@@ -44,24 +44,24 @@ namespace Bravaren.MMC
 
 		public bool IsConnected()
 		{
-			return NativeModule.RootNode_IsConnected(m_pRootNode) != Constants.S_OK;
+			return RootView.RootNode_IsConnected(m_pRootNode) != Constants.S_OK;
 		}
 
 		public int Connect()
 		{
-			return NativeModule.RootNode_Connect(m_pRootNode);
+			return RootView.RootNode_Connect(m_pRootNode);
 		}
 
 		public void Disconnect()
 		{
-			NativeModule.RootNode_Disconnect(m_pRootNode);
+			RootView.RootNode_Disconnect(m_pRootNode);
 		}
 
 		public int NewSite(MMCSiteNode p_pSiteNode)
 		{
 			IntPtr pNewSite;
 			IntPtr pBSTR;
-			int hr = NativeModule.RootNode_AddSite(m_pRootNode, out pNewSite, out pBSTR);
+			int hr = RootView.RootNode_AddSite(m_pRootNode, out pNewSite, out pBSTR);
 			if (hr == Constants.S_OK)
 			{
 				InsertSite(pNewSite, Marshal.PtrToStringUni(pBSTR));
@@ -71,7 +71,7 @@ namespace Bravaren.MMC
 
 		public int StoreAllSites()
 		{
-			return NativeModule.RootNode_StoreAllSites(m_pRootNode);
+			return RootView.RootNode_StoreAllSites(m_pRootNode);
 		}
 	}
 }

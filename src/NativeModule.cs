@@ -31,27 +31,15 @@ internal static unsafe class NativeModule
 	private static Dictionary<IntPtr, Control> s_mapWindows = new Dictionary<IntPtr, Control>();
 
 	[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
-	private static extern IntPtr StringResource(int p_iId);
-	[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
 	public static extern IntPtr RootNode_Create(int p_iCallbackId);
 	[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
-	public static extern int RootNode_IsConnected(IntPtr p_pThis);
-	[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
-	public static extern int RootNode_Connect(IntPtr p_pThis);
-	[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
-	public static extern void RootNode_Disconnect(IntPtr p_pThis);
-	[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
-	public static extern int RootNode_AddSite(IntPtr p_pThis, out IntPtr p_ppSiteNode, out IntPtr p_pstrSiteName);
-	[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
-	public static extern int RootNode_StoreAllSites(IntPtr p_pThis);
-	[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
-	public static extern int SiteNode_IsStarted(IntPtr p_pThis);
+	private static extern int SiteNode_IsStarted(IntPtr p_pThis);
 	[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
 	private static extern IntPtr SiteNode_GetName(IntPtr p_pThis);
 
 	public static char* LoadResourceString(uint p_uiId, IntPtr p_hModule)
 	{
-		return (char*)StringResource((int)p_uiId).ToPointer();
+		return (char*)RessourceLoader.StringResource((int)p_uiId).ToPointer();
 	}
 
 	public static string SiteStatus(IntPtr p_pSiteNode)

@@ -28,8 +28,6 @@ namespace Microsoft.ManagementConsole
 		public string Guid { get; private set; }
 
 		public string DisplayName { get; set; }
-
-		public string Description { get; set; }
 	}
 
 	// Registers each snap-in class of the installer's assembly where MMC reads it:

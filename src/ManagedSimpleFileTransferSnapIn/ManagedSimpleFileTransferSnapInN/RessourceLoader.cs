@@ -40,7 +40,7 @@ namespace Bravaren.MMC
 	public class RessourceLoader
 	{
 		[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
-		private static extern IntPtr StringResource(int p_iId);
+		internal static extern IntPtr StringResource(int p_iId);
 
 		public static string LoadString(int p_iId)
 		{

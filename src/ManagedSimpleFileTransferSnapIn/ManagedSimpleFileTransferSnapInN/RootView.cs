@@ -8,21 +8,21 @@ namespace Bravaren.MMC
 	internal class RootView : MmcListView
 	{
 		[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
-		private static extern int RootNode_IsConnected(IntPtr p_pThis);
+		internal static extern int RootNode_IsConnected(IntPtr p_pThis);
 		[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
-		private static extern int RootNode_Connect(IntPtr p_pThis);
+		internal static extern int RootNode_Connect(IntPtr p_pThis);
 		[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
-		private static extern void RootNode_Disconnect(IntPtr p_pThis);
+		internal static extern void RootNode_Disconnect(IntPtr p_pThis);
 
 		[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
-		private static extern int RootNode_AddSite(IntPtr p_pThis, out IntPtr p_ppSiteNode, out IntPtr p_pstrSiteName);
+		internal static extern int RootNode_AddSite(IntPtr p_pThis, out IntPtr p_ppSiteNode, out IntPtr p_pstrSiteName);
 		[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
 		private static extern int RootNode_RemoveSite(IntPtr p_pThis, IntPtr p_pSiteNode);
 		[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
 		private static extern int RootNode_EnumSites(IntPtr p_pThis, uint p_ulEnumIndex, out IntPtr p_ppSiteNode, out IntPtr p_pstrSiteName);
 
 		[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
-		private static extern int RootNode_StoreAllSites(IntPtr p_pThis);
+		internal static extern int RootNode_StoreAllSites(IntPtr p_pThis);
 		[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]
 		private static extern int RootNode_StoreSite(IntPtr p_pThis, IntPtr p_pSiteNode);
 		[DllImport("SimpleFileTransfer SnapInN.dll", CharSet=CharSet.Unicode, CallingConvention=CallingConvention.StdCall)]

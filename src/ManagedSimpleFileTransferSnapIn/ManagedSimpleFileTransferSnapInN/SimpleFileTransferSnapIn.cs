@@ -2,7 +2,7 @@ using Microsoft.ManagementConsole;
 
 namespace Bravaren.MMC
 {
-	[SnapInSettings("{6B0C2A4E-3D1F-4E8B-9A57-2F61C8D03B14}", DisplayName = "Simple File Transfer", Description = "Manages the sites of a Simple File Transfer server")]
+	[SnapInSettings("{6B0C2A4E-3D1F-4E8B-9A57-2F61C8D03B14}", DisplayName = "Simple File Transfer")]
 	public class SimpleFileTransferSnapIn : SnapIn
 	{
 		public SimpleFileTransferSnapIn()
