@@ -203,7 +203,7 @@ SFT_EXPORT HRESULT RootNode_Connect(CRootNode* p_pThis)
 		return S_OK;
 	}
 	const char* pszServer = getenv("SFT_SERVER");
-	std::string strServer = pszServer != nullptr && *pszServer != '\0' ? pszServer : "localhost:7421";
+	std::string strServer = pszServer != nullptr && *pszServer != '\0' ? pszServer : "localhost";
 	size_t ulColon = strServer.rfind(':');
 	std::string strHost = strServer.substr(0, ulColon);
 	std::string strPort = ulColon == std::string::npos ? "7421" : strServer.substr(ulColon + 1);
@@ -302,24 +302,16 @@ SFT_EXPORT HRESULT RootNode_StoreAllSites(CRootNode* p_pThis)
 	return p_pThis->Request("STOREALL");
 }
 
+// The reply holds the site with its new state.
 SFT_EXPORT HRESULT RootNode_StartSite(CRootNode* p_pThis, CSiteNode* p_pSiteNode)
 {
-	HRESULT hr = p_pThis->SiteRequest("START", p_pSiteNode);
-	if (hr == S_OK)
-	{
-		p_pSiteNode->m_bStarted = true;
-	}
-	return hr;
+	return p_pThis->SiteRequest("START", p_pSiteNode);
 }
 
+// The reply holds the site with its new state.
 SFT_EXPORT HRESULT RootNode_StopSite(CRootNode* p_pThis, CSiteNode* p_pSiteNode)
 {
-	HRESULT hr = p_pThis->SiteRequest("STOP", p_pSiteNode);
-	if (hr == S_OK)
-	{
-		p_pSiteNode->m_bStarted = false;
-	}
-	return hr;
+	return p_pThis->SiteRequest("STOP", p_pSiteNode);
 }
 
 SFT_EXPORT int SiteNode_IsStarted(CSiteNode* p_pThis)

@@ -92,7 +92,7 @@ namespace Bravaren.SimpleFileTransferServer
 					case "START":
 					case "STOP":
 						pSite.m_bStarted = aParts[0] == "START";
-						return Reply(new Site[0]);
+						return Reply(new Site[] { pSite });
 				}
 				return "ERR unknown request";
 			}
