@@ -2581,12 +2581,12 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe ValueType GetStoredValue()
+    internal static unsafe object GetStoredValue()
     {
         if (storedValueHandle != null)
         {
             var ptr = new IntPtr(storedValueHandle);
-            return (ValueType)GCHandle.FromIntPtr(ptr);
+            return GCHandle.FromIntPtr(ptr).Target;
         }
 
         return null;
