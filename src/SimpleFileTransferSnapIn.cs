@@ -106,7 +106,7 @@ namespace vc.cppcli.attributes.d
 	}
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
 	[Serializable]
 	internal class Exception : System.Exception
@@ -149,9 +149,7 @@ namespace b
 		protected ModuleLoadExceptionHandlerException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
-			string name = "NestedException";
-			Type typeFromHandle = typeof(System.Exception);
-			NestedException = (System.Exception)info.GetValue(name, typeFromHandle);
+			NestedException = (System.Exception)info.GetValue("NestedException", typeof(System.Exception));
 		}
 		public ModuleLoadExceptionHandlerException(string message, System.Exception innerException, System.Exception nestedException)
 			: base(message, innerException)
@@ -171,66 +169,13 @@ namespace b
 		}
 		public override string ToString()
 		{
-			string text;
-			string text2;
-			if (InnerException != null)
-			{
-				text = InnerException.ToString();
-			}
-			else
-			{
-				text = string.Empty;
-			}
-			if (NestedException != null)
-			{
-				text2 = NestedException.ToString();
-			}
-			else
-			{
-				text2 = string.Empty;
-			}
-			object[] args = new object[4];
-			Type type = GetType();
-			args[0] = type;
-			string text3;
-			if (Message != null)
-			{
-				text3 = Message;
-			}
-			else
-			{
-				text3 = string.Empty;
-			}
-			args[1] = text3;
-			string text4;
-			if (text != null)
-			{
-				text4 = text;
-			}
-			else
-			{
-				text4 = string.Empty;
-			}
-			args[2] = text4;
-			string text5;
-			if (text2 != null)
-			{
-				text5 = text2;
-			}
-			else
-			{
-				text5 = string.Empty;
-			}
-			args[3] = text5;
-			return string.Format("\n{0}: {1}\n--- Start of primary exception ---\n{2}\n--- End of primary exception ---\n\n--- Start of nested exception ---\n{3}\n--- End of nested exception ---\n", args);
+			return string.Format(formatString, GetType(), Message ?? string.Empty, InnerException?.ToString() ?? string.Empty, NestedException?.ToString() ?? string.Empty);
 		}
 		[SecurityCritical]
 		public override void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
 			base.GetObjectData(info, context);
-			System.Exception nestedException = NestedException;
-			Type typeFromHandle = typeof(System.Exception);
-			info.AddValue("NestedException", nestedException, typeFromHandle);
+			info.AddValue("NestedException", NestedException, typeof(System.Exception));
 		}
 	}
 	internal class ModuleUninitializer : Stack
@@ -240,18 +185,18 @@ namespace b
 		[SecuritySafeCritical]
 		internal void AddHandler(EventHandler handler)
 		{
-			bool flag = false;
+			bool lockTaken = false;
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
 				RuntimeHelpers.PrepareConstrainedRegions();
-				Monitor.Enter(@lock, ref flag);
+				Monitor.Enter(@lock, ref lockTaken);
 				RuntimeHelpers.PrepareDelegate(handler);
 				Push(handler);
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(@lock);
 				}
@@ -274,12 +219,12 @@ namespace b
 		[PrePrepareMethod]
 		private void SingletonDomainUnload(object source, EventArgs arguments)
 		{
-			bool flag = false;
+			bool lockTaken = false;
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
 				RuntimeHelpers.PrepareConstrainedRegions();
-				Monitor.Enter(@lock, ref flag);
+				Monitor.Enter(@lock, ref lockTaken);
 				IEnumerator enumerator = GetEnumerator();
 				try
 				{
@@ -290,18 +235,15 @@ namespace b
 				}
 				finally
 				{
-					IEnumerator enumerator2 = enumerator;
-					IDisposable disposable;
-					if (enumerator2 is IDisposable)
+					if (enumerator is IDisposable disposable)
 					{
-						disposable = (enumerator2 as IDisposable);
 						disposable.Dispose();
 					}
 				}
 			}
 			finally
 			{
-				if (flag)
+				if (lockTaken)
 				{
 					Monitor.Exit(@lock);
 				}
