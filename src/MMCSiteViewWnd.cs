@@ -7,7 +7,7 @@ namespace Bravaren.MMC
 		{
 			if (m_hWnd != null)
 			{
-				CView* pView = NativeModule.GetWindowLongPtrW(m_hWnd, 16);
+				CView* pView = NativeModule.GetWindowLongPtrW(m_hWnd, NativeModule.GWLP_VIEW);
 				NativeModule.DestroyWindow(m_hWnd);
 				m_hWnd = null;
 				NativeModule.delete(pView, 88uL);

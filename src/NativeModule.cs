@@ -24,7 +24,7 @@ internal struct CSiteView
 // window is a Windows Forms control made inside the handle it is given, and the window calls act on it.
 internal static unsafe class NativeModule
 {
-	private const int GWLP_VIEW = 16;
+	public const int GWLP_VIEW = 16;
 
 	public static IntPtr g_hModule;
 

@@ -280,14 +280,14 @@ namespace Bravaren.MMC
 	{
 		public unsafe MMCMessageView()
 		{
-			base.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString(205u, NativeModule.g_hModule)), "", 0, (object)ActionCodes.IDM_CONNECT));
+			base.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString((uint)RessourceID.IDS_CONNECTAGAIN, NativeModule.g_hModule)), "", 0, ActionCodes.IDM_CONNECT));
 			GC.KeepAlive(this);
 		}
 
 		protected override void OnAction(Action action, AsyncStatus status)
 		{
 			base.OnAction(action, status);
-			if ((int)(ActionCodes)action.Tag == 0)
+			if ((ActionCodes)action.Tag == ActionCodes.IDM_CONNECT)
 			{
 				((MMCRootNode)base.ScopeNode).m_bAutoConnect = true;
 				((MMCRootNode)base.ScopeNode).SetConnectedView();
@@ -305,37 +305,37 @@ namespace Bravaren.MMC
 		{
 			base.OnInitialize(status);
 			base.Columns[0].SetWidth(250);
-			base.Columns.Add(new MmcListViewColumn(new string(NativeModule.LoadResourceString(210u, NativeModule.g_hModule)), 100));
-			base.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString(212u, NativeModule.g_hModule)), "", 1, (object)ActionCodes.IDM_NEW));
+			base.Columns.Add(new MmcListViewColumn(new string(NativeModule.LoadResourceString((uint)RessourceID.IDS_STATUS, NativeModule.g_hModule)), 100));
+			base.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString((uint)RessourceID.IDS_NEW, NativeModule.g_hModule)), "", 1, ActionCodes.IDM_NEW));
 			base.ActionsPaneItems.Add(new ActionSeparator());
-			base.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString(213u, NativeModule.g_hModule)), "", 3, (object)ActionCodes.IDM_STOREALL));
-			base.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString(211u, NativeModule.g_hModule)), "", 6, (object)ActionCodes.IDM_REFRESH));
-			base.SelectionData.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString(214u, NativeModule.g_hModule)), "", 7, (object)ActionCodes.IDM_DELETE));
-			base.SelectionData.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString(215u, NativeModule.g_hModule)), "", 2, (object)ActionCodes.IDM_STORE));
+			base.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString((uint)RessourceID.IDS_STOREALL, NativeModule.g_hModule)), "", 3, ActionCodes.IDM_STOREALL));
+			base.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString((uint)RessourceID.IDS_REFRESH, NativeModule.g_hModule)), "", 6, ActionCodes.IDM_REFRESH));
+			base.SelectionData.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString((uint)RessourceID.IDS_DELETE, NativeModule.g_hModule)), "", 7, ActionCodes.IDM_DELETE));
+			base.SelectionData.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString((uint)RessourceID.IDS_STORE, NativeModule.g_hModule)), "", 2, ActionCodes.IDM_STORE));
 			base.SelectionData.ActionsPaneItems.Add(new ActionSeparator());
-			base.SelectionData.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString(216u, NativeModule.g_hModule)), "", 4, (object)ActionCodes.IDM_START));
-			base.SelectionData.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString(217u, NativeModule.g_hModule)), "", 5, (object)ActionCodes.IDM_STOP));
+			base.SelectionData.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString((uint)RessourceID.IDS_START, NativeModule.g_hModule)), "", 4, ActionCodes.IDM_START));
+			base.SelectionData.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString((uint)RessourceID.IDS_STOP, NativeModule.g_hModule)), "", 5, ActionCodes.IDM_STOP));
 			base.SelectionData.ActionsPaneItems.Add(new ActionSeparator());
-			base.SelectionData.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString(211u, NativeModule.g_hModule)), "", 6, (object)ActionCodes.IDM_REFRESH));
+			base.SelectionData.ActionsPaneItems.Add(new Action(new string(NativeModule.LoadResourceString((uint)RessourceID.IDS_REFRESH, NativeModule.g_hModule)), "", 6, ActionCodes.IDM_REFRESH));
 			GC.KeepAlive(this);
 		}
 
 		protected override void OnAction(Action action, AsyncStatus status)
 		{
 			base.OnAction(action, status);
-			switch ((int)(ActionCodes)action.Tag)
+			switch ((ActionCodes)action.Tag)
 			{
-			case 1:
+			case ActionCodes.IDM_NEW:
 			{
 				MMCSiteNode pSNode = null;
-				if (0 != ((MMCRootNode)base.ScopeNode).NewSite(pSNode) && !((MMCRootNode)base.ScopeNode).IsConnected())
+				if (Constants.S_OK != ((MMCRootNode)base.ScopeNode).NewSite(pSNode) && !((MMCRootNode)base.ScopeNode).IsConnected())
 				{
 					((MMCRootNode)base.ScopeNode).SetErrorView();
 					SelectScopeNode(base.ScopeNode);
 				}
 				break;
 			}
-			case 4:
+			case ActionCodes.IDM_STOREALL:
 				((MMCRootNode)base.ScopeNode).StoreAllSites();
 				break;
 			}
@@ -346,7 +346,7 @@ namespace Bravaren.MMC
 			base.OnShow();
 			if (!((MMCRootNode)base.ScopeNode).IsConnected())
 			{
-				if (((MMCRootNode)base.ScopeNode).m_bAutoConnect && 0 == ((MMCRootNode)base.ScopeNode).Connect())
+				if (((MMCRootNode)base.ScopeNode).m_bAutoConnect && Constants.S_OK == ((MMCRootNode)base.ScopeNode).Connect())
 				{
 					((MMCRootNode)base.ScopeNode).m_bAutoConnect = false;
 				}
@@ -370,40 +370,39 @@ namespace Bravaren.MMC
 
 		public unsafe MMCSiteViewWnd()
 		{
-			bool flag = false;
+			bool bConstructed = false;
 			try
 			{
-				CSiteView* ptr = (CSiteView*)NativeModule.@new(88uL);
-				bool flag2 = false;
-				CSiteView* result;
+				CSiteView* pMemory = (CSiteView*)NativeModule.@new(88uL);
+				bool bSiteViewConstructed = false;
+				CSiteView* pSiteView;
 				try
 				{
-					if (ptr != null)
+					if (pMemory != null)
 					{
-						result = NativeModule.ConstructSiteView(ptr);
-						flag2 = true;
+						pSiteView = NativeModule.ConstructSiteView(pMemory);
+						bSiteViewConstructed = true;
 					}
 					else
 					{
-						result = null;
-						flag2 = true;
+						pSiteView = null;
+						bSiteViewConstructed = true;
 					}
 				}
 				finally
 				{
-					if (!flag2)
+					if (!bSiteViewConstructed)
 					{
-						NativeModule.delete(ptr, 88uL);
+						NativeModule.delete(pMemory, 88uL);
 					}
 				}
-				IntPtr handle = base.Handle;
-				m_hWnd = NativeModule.CreateViewWindow((CView*)result, (HWND__*)handle.ToPointer(), 0, 0, base.Width, base.Height);
+				m_hWnd = NativeModule.CreateViewWindow((CView*)pSiteView, (HWND__*)base.Handle.ToPointer(), 0, 0, base.Width, base.Height);
 				GC.KeepAlive(this);
-				flag = true;
+				bConstructed = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!bConstructed)
 				{
 					base.Dispose(true);
 				}
@@ -430,15 +429,13 @@ namespace Bravaren.MMC
 			oldParent = base.Parent;
 			if (base.Parent != null)
 			{
-				Size size = base.Parent.ClientSize;
-				base.Size = size;
+				base.Size = base.Parent.ClientSize;
 			}
 		}
 
 		protected void ParentSizeChanged(object sender, EventArgs e)
 		{
-			Size size = base.Parent.ClientSize;
-			base.Size = size;
+			base.Size = base.Parent.ClientSize;
 		}
 
 		protected unsafe override void OnSizeChanged(EventArgs e)
@@ -494,13 +491,13 @@ namespace Bravaren.MMC
 		protected unsafe override void OnInitialize(AsyncStatus status)
 		{
 			base.OnInitialize(status);
-			((CSiteView*)NativeModule.GetWindowLongPtrW(m_pControl.m_hWnd, 16))->m_pSiteNode = ((MMCSiteNode)base.ScopeNode).m_pSiteNode;
+			((CSiteView*)NativeModule.GetWindowLongPtrW(m_pControl.m_hWnd, NativeModule.GWLP_VIEW))->m_pSiteNode = ((MMCSiteNode)base.ScopeNode).m_pSiteNode;
 			Update();
 		}
 
 		public unsafe void Update()
 		{
-			NativeModule.UpdateView(NativeModule.GetWindowLongPtrW(m_pControl.m_hWnd, 16), false);
+			NativeModule.UpdateView(NativeModule.GetWindowLongPtrW(m_pControl.m_hWnd, NativeModule.GWLP_VIEW), false);
 			GC.KeepAlive(this);
 		}
 	}
