@@ -151,7 +151,7 @@ internal partial class Module1
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-    internal static extern unsafe void NativeStringRelease([In] [Out] bu* p0);
+    internal static extern unsafe void NativeStringRelease([In] [Out] WideString* p0);
 
     [SuppressUnmanagedCodeSecurity]
     [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
@@ -922,17 +922,17 @@ internal partial class Module1
     internal static unsafe void CloseCertStore(void** hCertStoreMachine, void** hCertStoreService, void** hCertStore)
     {
         void* store = *(void**)hCertStore;
-        if (store != (void*)0L)
+        if (store != null)
         {
             CertCloseStore(store, 0U);
         }
         var machineStore = *(void**)hCertStoreMachine;
-        if (machineStore != (void*)0L)
+        if (machineStore != null)
         {
             CertCloseStore(machineStore, 0U);
         }
         var serviceStore = *(void**)hCertStoreService;
-        if (serviceStore != (void*)0L)
+        if (serviceStore != null)
         {
             CertCloseStore(serviceStore, 0U);
         }
@@ -951,7 +951,7 @@ internal partial class Module1
     internal static unsafe void FreeArrayBuffer(LayoutBlock48* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -963,13 +963,13 @@ internal partial class Module1
         return (void**)(*(long*)c + (long)p_ulIndex * 8L);
     }
 
-    internal static unsafe int CompareWideStringsN(bu* c, [In][Out] bu* p_strCompare, uint p_ulCount)
+    internal static unsafe int CompareWideStringsN(WideString* c, [In][Out] WideString* p_strCompare, uint p_ulCount)
     {
         char* compareText = *(char**)p_strCompare;
         return _wcsnicmp(*(char**)c, compareText, p_ulCount);
     }
 
-    internal static unsafe char* GetStringBuffer(bu* c)
+    internal static unsafe char* GetStringBuffer(WideString* c)
     {
         return *(char**)c;
     }
@@ -994,17 +994,17 @@ internal partial class Module1
         return _Where;
     }
 
-    internal static unsafe bu* ElementAt(LayoutBlock33* c, uint p_ulIndex)
+    internal static unsafe WideString* ElementAt(LayoutBlock33* c, uint p_ulIndex)
     {
-        return (bu*)(*(long*)c + (long)p_ulIndex * 8L);
+        return (WideString*)(*(long*)c + (long)p_ulIndex * 8L);
     }
 
-    internal static unsafe bu* ConstElementAt(LayoutBlock33* c, uint p_ulIndex)
+    internal static unsafe WideString* ConstElementAt(LayoutBlock33* c, uint p_ulIndex)
     {
-        return (bu*)(*(long*)c + (long)p_ulIndex * 8L);
+        return (WideString*)(*(long*)c + (long)p_ulIndex * 8L);
     }
 
-    internal static unsafe void* StringScalarDelete(bu* c, uint A_0)
+    internal static unsafe void* StringScalarDelete(WideString* c, uint A_0)
     {
         free(*(byte**)c - 8L);
         if ((A_0 & 1U) != 0U)
@@ -1014,7 +1014,7 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe void FreeStringBuffer(bu* c)
+    internal static unsafe void FreeStringBuffer(WideString* c)
     {
         free(*(byte**)c - 8L);
     }
@@ -1024,7 +1024,7 @@ internal partial class Module1
         return 1;
     }
 
-    internal static unsafe bu* StringMoveAssign(bu* c, [In][Out] bu* p_strRight)
+    internal static unsafe WideString* StringMoveAssign(WideString* c, [In][Out] WideString* p_strRight)
     {
         free(*(byte**)c - 8L);
         *(long*)c = *(long*)p_strRight;
@@ -1088,14 +1088,14 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe bu* GetData(LayoutBlock34* c)
+    internal static unsafe WideString* GetData(LayoutBlock34* c)
     {
-        return *(bu**)c;
+        return *(WideString**)c;
     }
 
-    internal static unsafe bu* ElementAt(LayoutBlock34* c, uint p_ulIndex)
+    internal static unsafe WideString* ElementAt(LayoutBlock34* c, uint p_ulIndex)
     {
-        return (bu*)(*(long*)c + (long)p_ulIndex * 8L);
+        return (WideString*)(*(long*)c + (long)p_ulIndex * 8L);
     }
 
     internal static unsafe void FreeStringBuffer(PointerSlot* c)
@@ -1103,9 +1103,9 @@ internal partial class Module1
         free(*(byte**)c - 8L);
     }
 
-    internal static unsafe bu* ConstElementAt(LayoutBlock34* c, uint p_ulIndex)
+    internal static unsafe WideString* ConstElementAt(LayoutBlock34* c, uint p_ulIndex)
     {
-        return (bu*)(*(long*)c + (long)p_ulIndex * 8L);
+        return (WideString*)(*(long*)c + (long)p_ulIndex * 8L);
     }
 
     internal static unsafe int FormatWideStringToBuffer([Out] char* pszBuffer, char* pszFormat, sbyte* args)
@@ -1150,7 +1150,7 @@ internal partial class Module1
 
     internal static unsafe void* UserScalarDelete(stcUserEx* c, uint A_0)
     {
-        bnu(c);
+        UserDestroy(c);
         if ((A_0 & 1U) != 0U)
         {
             delete(c, 56UL);
@@ -1164,7 +1164,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe MMCSiteNode GetSiteNodeFromHandle(dr* c)
+    internal static unsafe MMCSiteNode GetSiteNodeFromHandle(SiteNodeHandle* c)
     {
         var pointer = new IntPtr(*(void**)c);
         var handle = (GCHandle)pointer;
@@ -1173,7 +1173,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void FreeSiteNodeHandle(dr* c)
+    internal static unsafe void FreeSiteNodeHandle(SiteNodeHandle* c)
     {
         var pointer = new IntPtr(*(void**)c);
         var handle = (GCHandle)pointer;
@@ -1181,7 +1181,7 @@ internal partial class Module1
         *(void**)c = null;
     }
 
-    internal static unsafe dr* AllocSiteNodeHandle(dr* c, MMCSiteNode t)
+    internal static unsafe SiteNodeHandle* AllocSiteNodeHandle(SiteNodeHandle* c, MMCSiteNode t)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(t);
         *(void**)c = pointer.ToPointer();
@@ -1191,7 +1191,7 @@ internal partial class Module1
     internal static unsafe void FreeArrayBuffer(LayoutBlock45* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -1215,18 +1215,18 @@ internal partial class Module1
 
     internal static unsafe uint DisconnectAndReleaseRootNode(void* p)
     {
-        GetRootNodeFromHandle((ee*)p).Disconnect();
+        GetRootNodeFromHandle((RootNodeHandle*)p).Disconnect();
         if (p != null)
         {
-            FreeRootNodeHandle((ee*)p);
+            FreeRootNodeHandle((RootNodeHandle*)p);
             delete(p, 8UL);
         }
         return 0;
     }
 
-    internal static unsafe void* RootNodeHolderScalarDelete(tt* c, uint A_0)
+    internal static unsafe void* RootNodeHolderScalarDelete(RootNodeHolder* c, uint A_0)
     {
-        FreeRootNodeHandle((ee*)c);
+        FreeRootNodeHandle((RootNodeHandle*)c);
         if ((A_0 & 1U) != 0U)
         {
             delete(c, 8UL);
@@ -1234,19 +1234,19 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe void RootNodeHolderDestroy(tt* c)
+    internal static unsafe void RootNodeHolderDestroy(RootNodeHolder* c)
     {
-        FreeRootNodeHandle((ee*)c);
+        FreeRootNodeHandle((RootNodeHandle*)c);
     }
 
-    internal static unsafe tt* RootNodeHolderConstruct(tt* c)
+    internal static unsafe RootNodeHolder* RootNodeHolderConstruct(RootNodeHolder* c)
     {
-        AllocRootNodeHandle((ee*)c);
+        AllocRootNodeHandle((RootNodeHandle*)c);
         return c;
     }
 
     [SecuritySafeCritical]
-    internal static unsafe MMCRootNode GetRootNodeFromHandle(ee* c)
+    internal static unsafe MMCRootNode GetRootNodeFromHandle(RootNodeHandle* c)
     {
         var pointer = new IntPtr(*(void**)c);
         var handle = (GCHandle)pointer;
@@ -1255,7 +1255,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe ee* SetRootNode(ee* c, MMCRootNode t)
+    internal static unsafe RootNodeHandle* SetRootNode(RootNodeHandle* c, MMCRootNode t)
     {
         var pointer = new IntPtr(*(void**)c);
         var handle = (GCHandle)pointer;
@@ -1265,7 +1265,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeRootNodeHandle(ee* c)
+    internal static unsafe void FreeRootNodeHandle(RootNodeHandle* c)
     {
         var pointer = new IntPtr(*(void**)c);
         var handle = (GCHandle)pointer;
@@ -1275,7 +1275,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe ee* AllocRootNodeHandle(ee* c)
+    internal static unsafe RootNodeHandle* AllocRootNodeHandle(RootNodeHandle* c)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(null);
         *(void**)c = pointer.ToPointer();
@@ -1289,7 +1289,7 @@ internal partial class Module1
 
     internal static unsafe void* SiteNodeDataScalarDelete(SiteNodeData* c, uint A_0)
     {
-        bpp(c);
+        SiteNodeDataDestroy(c);
         if ((A_0 & 1U) != 0U)
         {
             delete(c, 40UL);
@@ -1300,7 +1300,7 @@ internal partial class Module1
     internal static unsafe void FreeArrayBuffer(LayoutBlock40* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -1329,7 +1329,7 @@ internal partial class Module1
 
     internal static unsafe int SiteViewClose(CSiteView* c)
     {
-        cic((CView*)c);
+        ViewClose((CView*)c);
         return 0;
     }
 
@@ -1362,7 +1362,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe MMCSiteNode GetSiteNode(dr* c)
+    internal static unsafe MMCSiteNode GetSiteNode(SiteNodeHandle* c)
     {
         var pointer = new IntPtr(*(void**)c);
         var handle = (GCHandle)pointer;
@@ -1371,7 +1371,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe dr* SetSiteNode(dr* c, MMCSiteNode t)
+    internal static unsafe SiteNodeHandle* SetSiteNode(SiteNodeHandle* c, MMCSiteNode t)
     {
         var pointer = new IntPtr(*(void**)c);
         var handle = (GCHandle)pointer;
@@ -1381,7 +1381,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe dr* AllocSiteNodeHandle(dr* c)
+    internal static unsafe SiteNodeHandle* AllocSiteNodeHandle(SiteNodeHandle* c)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(null);
         *(void**)c = pointer.ToPointer();
@@ -1424,8 +1424,7 @@ internal partial class Module1
 
     internal static unsafe int GetObject([In] void* h, [In] int c, [In] [Out] void* pv)
     {
-        int result = GetObjectW(h, c, pv);
-        return result;
+        return GetObjectW(h, c, pv);
     }
 
     internal static unsafe void* @new(ulong __unnamed000, void* _Where, ak.__clr_placement_new_t __unnamed002)
@@ -1485,7 +1484,7 @@ internal partial class Module1
     internal static unsafe void FreeArrayBuffer(LayoutBlock29* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -1524,14 +1523,14 @@ internal partial class Module1
 
     internal static unsafe LayoutBlock29* Assign(LayoutBlock29* c, LayoutBlock29* p_Array)
     {
-        bsz(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
     internal static unsafe void FreeArrayBuffer(LayoutBlock30* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -1570,14 +1569,14 @@ internal partial class Module1
 
     internal static unsafe LayoutBlock30* Assign(LayoutBlock30* c, LayoutBlock30* p_Array)
     {
-        bts(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
     internal static unsafe void FreeArrayBuffer(LayoutBlock31* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -1616,14 +1615,14 @@ internal partial class Module1
 
     internal static unsafe LayoutBlock31* Assign(LayoutBlock31* c, LayoutBlock31* p_Array)
     {
-        bul(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
     internal static unsafe void FreeArrayBuffer(LayoutBlock43* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -1662,14 +1661,14 @@ internal partial class Module1
 
     internal static unsafe LayoutBlock43* Assign(LayoutBlock43* c, LayoutBlock43* p_Array)
     {
-        bve(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
     internal static unsafe void FreeArrayBuffer(LayoutBlock41* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -1708,14 +1707,14 @@ internal partial class Module1
 
     internal static unsafe LayoutBlock41* Assign(LayoutBlock41* c, LayoutBlock41* p_Array)
     {
-        bvx(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
     internal static unsafe void FreeArrayBuffer(LayoutBlock47* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -1754,14 +1753,14 @@ internal partial class Module1
 
     internal static unsafe LayoutBlock47* Assign(LayoutBlock47* c, LayoutBlock47* p_Array)
     {
-        bwq(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
     internal static unsafe void FreeArrayBuffer(LayoutBlock35* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -1800,14 +1799,14 @@ internal partial class Module1
 
     internal static unsafe LayoutBlock35* Assign(LayoutBlock35* c, LayoutBlock35* p_Array)
     {
-        bxj(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
     internal static unsafe void FreeArrayBuffer(LayoutBlock46* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -1846,14 +1845,14 @@ internal partial class Module1
 
     internal static unsafe LayoutBlock46* Assign(LayoutBlock46* c, LayoutBlock46* p_Array)
     {
-        byc(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
     internal static unsafe void FreeArrayBuffer(LayoutBlock44* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -1892,14 +1891,14 @@ internal partial class Module1
 
     internal static unsafe LayoutBlock44* Assign(LayoutBlock44* c, LayoutBlock44* p_Array)
     {
-        byv(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
     internal static unsafe void FreeArrayBuffer(LayoutBlock26* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -1938,14 +1937,14 @@ internal partial class Module1
 
     internal static unsafe LayoutBlock26* Assign(LayoutBlock26* c, LayoutBlock26* p_Array)
     {
-        bzo(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
     internal static unsafe void FreeArrayBuffer(LayoutBlock27* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -1984,14 +1983,14 @@ internal partial class Module1
 
     internal static unsafe LayoutBlock27* Assign(LayoutBlock27* c, LayoutBlock27* p_Array)
     {
-        cah(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
     internal static unsafe void FreeArrayBuffer(LayoutBlock42* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -2030,14 +2029,14 @@ internal partial class Module1
 
     internal static unsafe LayoutBlock42* Assign(LayoutBlock42* c, LayoutBlock42* p_Array)
     {
-        cba(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
     internal static unsafe void FreeArrayBuffer(LayoutBlock28* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -2076,46 +2075,46 @@ internal partial class Module1
 
     internal static unsafe LayoutBlock28* Assign(LayoutBlock28* c, LayoutBlock28* p_Array)
     {
-        cbt(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
-    internal static unsafe bu* GetAt(LayoutBlock33* c, uint p_ulIndex)
+    internal static unsafe WideString* GetAt(LayoutBlock33* c, uint p_ulIndex)
     {
-        return (bu*)(*(long*)c + (long)p_ulIndex * 8L);
+        return (WideString*)(*(long*)c + (long)p_ulIndex * 8L);
     }
 
-    internal static unsafe void SetAt(LayoutBlock33* c, uint p_ulIndex, [In] [Out] bu* p_NewElement)
+    internal static unsafe void SetAt(LayoutBlock33* c, uint p_ulIndex, [In] [Out] WideString* p_NewElement)
     {
-        bjw((bu*)(*(long*)c + (long)p_ulIndex * 8L), p_NewElement);
+        StringAssign((WideString*)(*(long*)c + (long)p_ulIndex * 8L), p_NewElement);
     }
 
-    internal static unsafe bu* GetData(LayoutBlock33* c)
+    internal static unsafe WideString* GetData(LayoutBlock33* c)
     {
-        return *(bu**)c;
+        return *(WideString**)c;
     }
 
-    internal static unsafe bu* GetConstData(LayoutBlock33* c)
+    internal static unsafe WideString* GetConstData(LayoutBlock33* c)
     {
-        return *(bu**)c;
+        return *(WideString**)c;
     }
 
-    internal static unsafe bu* ConstGetAt(LayoutBlock33* c, uint p_ulIndex)
+    internal static unsafe WideString* ConstGetAt(LayoutBlock33* c, uint p_ulIndex)
     {
-        return (bu*)(*(long*)c + (long)p_ulIndex * 8L);
+        return (WideString*)(*(long*)c + (long)p_ulIndex * 8L);
     }
 
 
     internal static unsafe LayoutBlock33* Assign(LayoutBlock33* c, LayoutBlock33* p_Array)
     {
-        ccg(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
     internal static unsafe void FreeArrayBuffer(LayoutBlock25* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -2154,14 +2153,14 @@ internal partial class Module1
 
     internal static unsafe LayoutBlock25* Assign(LayoutBlock25* c, LayoutBlock25* p_Array)
     {
-        ccy(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
     internal static unsafe void FreeArrayBuffer(LayoutBlock24* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -2200,14 +2199,14 @@ internal partial class Module1
 
     internal static unsafe LayoutBlock24* Assign(LayoutBlock24* c, LayoutBlock24* p_Array)
     {
-        cdr(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
     internal static unsafe void FreeArrayBuffer(LayoutBlock32* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -2246,7 +2245,7 @@ internal partial class Module1
 
     internal static unsafe LayoutBlock32* Assign(LayoutBlock32* c, LayoutBlock32* p_Array)
     {
-        cek(c, p_Array);
+        CopyArray(c, p_Array);
         return c;
     }
 
@@ -2273,7 +2272,7 @@ internal partial class Module1
     internal static unsafe void FreeCtrlArray(LayoutBlock23* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -2288,7 +2287,7 @@ internal partial class Module1
     internal static unsafe void FreeArrayBuffer(LayoutBlock36* c)
     {
         void* buffer = *(void**)c;
-        if (buffer == (void*)0L)
+        if (buffer == null)
         {
             return;
         }
@@ -2312,9 +2311,7 @@ internal partial class Module1
 
     internal static void ThrowNestedLoadFailure(Exception innerException, Exception nestedException)
     {
-        throw new ModuleLoadExceptionHandlerException(
-            "A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n",
-            innerException, nestedException);
+        throw new ModuleLoadExceptionHandlerException(ModuleLoadException.Nested, innerException, nestedException);
     }
 
     internal static void ThrowLoadFailure(string errorMessage)
@@ -2357,16 +2354,14 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool ShouldRunNativeStartup()
     {
-        return (cjf() && !bew
-                || cjg() && !bfc && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)
-               ? true
-               : false;
+        return cjf() && !bew
+               || cjg() && !bfc && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsModuleInitialized()
     {
-        return beu;
+        return moduleInitialized;
     }
 
     internal static void ResetUnloadCounter()
@@ -2407,7 +2402,7 @@ internal partial class Module1
     [SecuritySafeCritical]
     internal static unsafe void InitializeDefaultAppDomain(LanguageSupport* c)
     {
-        SetFailureMessage((id*)c, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetFailureMessage((FailureMessageHandle*)c, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         cjj();
     }
 
@@ -2415,7 +2410,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void RegisterUnloadEvents(LanguageSupport* c)
     {
-        SetFailureMessage((id*)c, "The C++ module failed to load during registration for the unload events.\n");
+        SetFailureMessage((FailureMessageHandle*)c, "The C++ module failed to load during registration for the unload events.\n");
         RegisterUninitializeHandler(new EventHandler(OnAppDomainUnload));
     }
 
@@ -2430,11 +2425,11 @@ internal partial class Module1
     {
         _exit_callback();
         bew = false;
-        if (bez)
+        if (nativeRuntimeStarted)
         {
             _cexit();
             __scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-            bez = false;
+            nativeRuntimeStarted = false;
         }
         bfc = false;
         return 0;
@@ -2447,7 +2442,7 @@ internal partial class Module1
     {
         if (unloadCounter != 0 && Interlocked.Exchange(ref shutdownStarted, 1) == 0)
         {
-            bool isLastReference = Interlocked.Decrement(ref bex) == 0;
+            bool isLastReference = Interlocked.Decrement(ref startupReferenceCount) == 0;
             RunAppExitCallback();
             if (isLastReference)
             {
@@ -2463,7 +2458,7 @@ internal partial class Module1
     {
         try
         {
-            bool isLastReference = Interlocked.Decrement(ref bex) == 0;
+            bool isLastReference = Interlocked.Decrement(ref startupReferenceCount) == 0;
             RunAppExitCallback();
             if (isLastReference)
             {
@@ -2483,14 +2478,14 @@ internal partial class Module1
     [SecurityCritical]
     internal static unsafe LanguageSupport* LanguageSupportConstruct(LanguageSupport* c)
     {
-        AllocFailureMessageHandle((id*)c);
+        AllocFailureMessageHandle((FailureMessageHandle*)c);
         return c;
     }
 
     [SecurityCritical]
     internal static unsafe void LanguageSupportDestroy(LanguageSupport* c)
     {
-        FreeFailureMessageHandle((id*)c);
+        FreeFailureMessageHandle((FailureMessageHandle*)c);
     }
 
     [SecurityCritical]
@@ -2502,14 +2497,14 @@ internal partial class Module1
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetFailureMessage((id*)c, "The C++ module failed to load.\n");
+            SetFailureMessage((FailureMessageHandle*)c, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
             }
             finally
             {
-                Interlocked.Increment(ref bex);
+                Interlocked.Increment(ref startupReferenceCount);
                 referenceTaken = true;
             }
 
@@ -2522,7 +2517,7 @@ internal partial class Module1
                 ReleaseStartupReference(c, exception);
             }
 
-            ThrowLoadFailureWithInner(GetFailureMessage((id*)c), exception);
+            ThrowLoadFailureWithInner(GetFailureMessage((FailureMessageHandle*)c), exception);
         }
         catch
         {
@@ -2531,12 +2526,12 @@ internal partial class Module1
                 ReleaseStartupReference(c, null);
             }
 
-            ThrowLoadFailureWithInner(GetFailureMessage((id*)c), null);
+            ThrowLoadFailureWithInner(GetFailureMessage((FailureMessageHandle*)c), null);
         }
     }
 
     [SecuritySafeCritical]
-    internal static unsafe string GetFailureMessage(id* c)
+    internal static unsafe string GetFailureMessage(FailureMessageHandle* c)
     {
         var pointer = new IntPtr(*(void**)c);
         var handle = (GCHandle)pointer;
@@ -2545,7 +2540,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe id* SetFailureMessage(id* c, [In] [Out] string t)
+    internal static unsafe FailureMessageHandle* SetFailureMessage(FailureMessageHandle* c, [In] [Out] string t)
     {
         var pointer = new IntPtr(*(void**)c);
         var handle = (GCHandle)pointer;
@@ -2555,7 +2550,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeFailureMessageHandle(id* c)
+    internal static unsafe void FreeFailureMessageHandle(FailureMessageHandle* c)
     {
         var pointer = new IntPtr(*(void**)c);
         var handle = (GCHandle)pointer;
@@ -2565,7 +2560,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe id* AllocFailureMessageHandle(id* c)
+    internal static unsafe FailureMessageHandle* AllocFailureMessageHandle(FailureMessageHandle* c)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(null);
         *(void**)c = pointer.ToPointer();
@@ -2597,7 +2592,7 @@ internal partial class Module1
     internal static unsafe void StoreValue([In] [Out] object value)
     {
         storedValueHandle = null;
-        ckn(value);
+        SetStoredValue(value);
     }
 
     [SecurityCritical]
@@ -2605,7 +2600,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasLoaderLockObject()
     {
-        return (cko() == null) ? false : true;
+        return GetLoaderLockObject() != null;
     }
 
     [SecurityCritical]
@@ -2628,7 +2623,7 @@ internal partial class Module1
         loaderLockDepth--;
         if (loaderLockDepth == 0)
         {
-            ckp();
+            FreeStoredValue();
         }
     }
 
@@ -2636,14 +2631,14 @@ internal partial class Module1
     [SecurityCritical]
     internal static void EnterLoaderMonitor()
     {
-        Monitor.Enter(cko());
+        Monitor.Enter(GetLoaderLockObject());
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static void ExitLoaderMonitor()
     {
-        Monitor.Exit(cko());
+        Monitor.Exit(GetLoaderLockObject());
     }
 
     [DebuggerStepThrough]
@@ -2696,14 +2691,13 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe int _initatexit_m()
     {
-        bool flag = true;
         int result = 0;
-        if (AcquireAndCheckLoaderLock() == flag)
+        if (AcquireAndCheckLoaderLock())
         {
             IntPtr pointer = Marshal.AllocHGlobal(256);
-            bhd = (delegate*<void>*)EncodePointer(pointer.ToPointer());
-            bhh = bhd;
-            bhe = 32UL;
+            __onexitbegin_m = (delegate*<void>*)EncodePointer(pointer.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32UL;
             result = 1;
         }
 
@@ -2714,8 +2708,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe int _initatexit_app_domain()
     {
-        bool flag = true;
-        if (AcquireAndCheckLoaderLock() == flag)
+        if (AcquireAndCheckLoaderLock())
         {
             IntPtr pointer = Marshal.AllocHGlobal(256);
             __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(pointer.ToPointer());
