@@ -2600,7 +2600,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasLoaderLockObject()
     {
-        return GetLoaderLockObject() != null;
+        return GetStoredValue() != null;
     }
 
     [SecurityCritical]
@@ -2631,14 +2631,14 @@ internal partial class Module1
     [SecurityCritical]
     internal static void EnterLoaderMonitor()
     {
-        Monitor.Enter(GetLoaderLockObject());
+        Monitor.Enter(GetStoredValue());
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static void ExitLoaderMonitor()
     {
-        Monitor.Exit(GetLoaderLockObject());
+        Monitor.Exit(GetStoredValue());
     }
 
     [DebuggerStepThrough]
